@@ -1,0 +1,79 @@
+using System.Linq;
+using Melmedex.Core.DataModel;
+using Melmedex.Study.Core.Common;
+using Melmedex.Study.Core.ExtensionMethods;
+using Melmedex.Study.Core.Objects;
+using Melmedex.Study.DataAccessObject.Core.Util;
+using Melmedex.Study.Proxies.Mapdl.Application.Queries;
+
+namespace Melmedex.Study.DataAccessObject.Query
+{
+    public class ContactQuery
+    {
+        /// <summary>
+        /// Returns null when there is no context, no contacts, or no contact whose identifier
+        /// matches ordinally.
+        /// </summary>
+        public static DataReference Execute(DataReference physicsSolutionContext, string contactDataIdentifier)
+        {
+            if (physicsSolutionContext == null)
+                return null;
+
+            var contacts = GetAllContactsQuery.InvokeAndWait(physicsSolutionContext);
+            
+            if (contacts == null)
+                return null;
+
+            // SingleOrDefault throws if two contacts share the same identifier text, rather than
+            // picking one.
+            var existing = contacts.Where(c => string.CompareOrdinal(c.DataIdentifier.ToString(), contactDataIdentifier) == 0).SingleOrDefault();
+
+            return existing;
+        }
+
+        /// <summary>
+        /// Resolves the physics definition the same way as ContactsQuery, then looks up one contact
+        /// by identifier; every failure along the way returns null.
+        /// </summary>
+        public static DataReference Execute(DataReference simulationContext, string analysisDataIdentifier, string contactDataIdentifier)
+        {
+            Simulation simulation = null;
+            PhysicsDefinition SelectedPhysicsDefinition;
+            DataReference simRef = null;
+
+            if (simulationContext != null)
+                simRef = simulationContext;
+            if (simRef == null)
+                simRef = Helper.GetSimRefByFirstOrDef();
+
+            if (simRef == null)
+                return null;
+
+            if (!simRef.TryBind(out simulation))
+                return null;
+
+            // The ID search uses LinkedObjects while the default branch uses SharedObjects, so the
+            // two branches can search different object sets.
+            if (!string.IsNullOrEmpty(analysisDataIdentifier))
+                SelectedPhysicsDefinition = simulation.GetChildObjects<PhysicsDefinition>(GetObjectsFlags.Recurse | GetObjectsFlags.Search
+                   | GetObjectsFlags.LinkedObjects).Cast<PhysicsDefinition>().Where(physicsDefinition => string.CompareOrdinal((physicsDefinition).ID, analysisDataIdentifier) == 0).FirstOrDefault();
+            else
+                SelectedPhysicsDefinition = simulation.GetChildObjects<PhysicsDefinition>(GetObjectsFlags.Recurse | GetObjectsFlags.Search
+                    | GetObjectsFlags.SharedObjects).FirstOrDefault();
+
+            if (SelectedPhysicsDefinition == null || SelectedPhysicsDefinition.GetDataReference() == null)
+                return null;
+
+            var contacts = GetAllContactsQuery.InvokeAndWait(SelectedPhysicsDefinition.GetDataReference());
+
+
+            if (contacts == null)
+                return null;
+
+            // Throws on duplicate identifiers; returns null when none match.
+            var existing = contacts.Where(c => string.CompareOrdinal(c.DataIdentifier.ToString(), contactDataIdentifier) == 0).SingleOrDefault();
+
+            return existing;
+        }
+    }
+}
