@@ -17,9 +17,8 @@ namespace Melmedex.Study.DataAccessObject.Actions
         {
             var studyGuiEventArgs = new Melmedex.Study.Addin.Gui.GuiOp.StudyGuiEventArgs();
             studyGuiEventArgs.ApplicableItems.Add(drefSelection);
-            // Metadata is looked up for this action class, not GenerateInterfaces, and the result
-            // is passed on without a null check.
-            var metaData = UIManager.Instance.GuiOperationRegistry.GetMetaDataForType(typeof(GenerateRegionInterface));
+            // Metadata is looked up for the operation type itself and passed on without a null check.
+            var metaData = UIManager.Instance.GuiOperationRegistry.GetMetaDataForType(typeof(GenerateInterfaces));
             UIManager.Instance.InvokeOperation(metaData, studyGuiEventArgs);
         }
     }

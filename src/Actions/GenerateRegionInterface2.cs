@@ -17,10 +17,9 @@ namespace Melmedex.Study.DataAccessObject.Actions
         {
             var studyGuiEventArgs = new Melmedex.Study.Addin.Gui.GuiOp.StudyGuiEventArgs();
             studyGuiEventArgs.ApplicableItems.Add(drefSelection);
-            // The lookup uses this action class rather than the mapped GenerateInterfaces2 type,
-            // so metadata must be registered under GenerateRegionInterface2 or InvokeOperation
-            // receives null.
-            var metaData = UIManager.Instance.GuiOperationRegistry.GetMetaDataForType(typeof(GenerateRegionInterface2));
+            // Metadata is looked up for the mapped GenerateInterfaces2 type; an unregistered
+            // operation reaches InvokeOperation with null metadata.
+            var metaData = UIManager.Instance.GuiOperationRegistry.GetMetaDataForType(typeof(GenerateInterfaces2));
             UIManager.Instance.InvokeOperation(metaData, studyGuiEventArgs);
         }
     }

@@ -52,11 +52,10 @@ namespace Melmedex.Study.DataAccessObject.Query
             if (!simRef.TryBind(out simulation))
                 return null;
 
-            // The ID search uses LinkedObjects while the default branch uses SharedObjects, so the
-            // two branches can search different object sets.
+            // Both branches search the shared objects, as ContactsQuery does.
             if (!string.IsNullOrEmpty(analysisDataIdentifier))
                 SelectedPhysicsDefinition = simulation.GetChildObjects<PhysicsDefinition>(GetObjectsFlags.Recurse | GetObjectsFlags.Search
-                   | GetObjectsFlags.LinkedObjects).Cast<PhysicsDefinition>().Where(physicsDefinition => string.CompareOrdinal((physicsDefinition).ID, analysisDataIdentifier) == 0).FirstOrDefault();
+                   | GetObjectsFlags.SharedObjects).Cast<PhysicsDefinition>().Where(physicsDefinition => string.CompareOrdinal((physicsDefinition).ID, analysisDataIdentifier) == 0).FirstOrDefault();
             else
                 SelectedPhysicsDefinition = simulation.GetChildObjects<PhysicsDefinition>(GetObjectsFlags.Recurse | GetObjectsFlags.Search
                     | GetObjectsFlags.SharedObjects).FirstOrDefault();
