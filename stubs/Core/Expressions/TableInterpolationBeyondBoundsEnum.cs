@@ -1,0 +1,9 @@
+// Stand-in of the host program's API, not the host.
+namespace Melmedex.Core.Expressions
+{
+    public enum TableInterpolationBeyondBoundsEnum
+    {
+        Fixed,
+        Extrapolate
+    }
+}
