@@ -42,6 +42,20 @@ namespace Melmedex.Study.DataAccessObject.Tests
             Assert.Equal(1, import.GenerateCount);
         }
 
+        [Theory]
+        [InlineData(ImportMode.Analysis)]
+        [InlineData(ImportMode.Mesh)]
+        public void CreateImportTaskSkipsAFileWhoseAttachAddsNoSource(ImportMode mode)
+        {
+            var generate = true;
+            var files = new[] { "a.step", "a.step", "b.step" };
+
+            var import = (ProjectTask)TemplateCreation.CreateImportTask(ref generate, mode, files, files, null).Object;
+
+            Assert.Equal(new[] { "a.step", "b.step" }, Settings(import).GetChildObjects<ImportSource>().Select(source => source.FilePath));
+            Assert.Equal(1, import.GenerateCount);
+        }
+
         [Fact]
         public void CreateImportTaskWithNothingToImportGeneratesNothing()
         {

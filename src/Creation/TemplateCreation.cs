@@ -142,11 +142,9 @@ namespace Melmedex.Study.DataAccessObject.Creation
                                 var tempList = obj.GetChildObjects<GeometryImportSource>().ToList();
                                 
                                 if (tempList.Any())
-                                    imported = tempList.First(userObject => !existingList.Contains(userObject));
+                                    imported = tempList.FirstOrDefault(userObject => !existingList.Contains(userObject));
 
-                                // imported keeps its value from the previous iteration, so a file
-                                // whose attach added nothing could set the path on the earlier
-                                // source.
+                                // A file whose attach added no source leaves imported null and is skipped.
                                 if (imported != null)
                                     Melmedex.Core.Commands.Standard.SetEntityPropertyCommand.InvokeAndWait(imported.GetDataReference(), "FilePath", file);
                             }
@@ -179,7 +177,7 @@ namespace Melmedex.Study.DataAccessObject.Creation
                                 var tempList = obj.GetChildObjects<MeshImportSource>().ToList();
 
                                 if (tempList.Any())
-                                    imported = tempList.First(userObject => !existingList.Contains(userObject));
+                                    imported = tempList.FirstOrDefault(userObject => !existingList.Contains(userObject));
 
                                 if (imported != null)
                                     Melmedex.Core.Commands.Standard.SetEntityPropertyCommand.InvokeAndWait(imported.GetDataReference(), "FilePath", file);

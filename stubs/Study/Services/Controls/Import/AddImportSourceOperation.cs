@@ -6,7 +6,8 @@ using Melmedex.UI;
 namespace Melmedex.Study.Services.Controls.Import
 {
     /// <summary>
-    /// Adds a T, with the given file path, to the selected Import settings.
+    /// Adds a T, with the given file path, to the selected Import settings, unless that file is
+    /// already attached there.
     /// </summary>
     public class AddImportSourceOperation<T> : GuiOperation where T : ImportSource, new()
     {
@@ -14,7 +15,9 @@ namespace Melmedex.Study.Services.Controls.Import
 
         public override void Execute()
         {
-            Selection.Single().Object.Add(new T { FilePath = FilePath });
+            var settings = Selection.Single().Object;
+            if (!settings.GetChildObjects<T>().Any(source => source.FilePath == FilePath))
+                settings.Add(new T { FilePath = FilePath });
         }
     }
 }
