@@ -28,7 +28,7 @@ namespace Melmedex.Study.DataAccessObject.Business
         }
 
         /// <summary>
-        /// Create an interface condition reprensenting interfaces between two conductors.
+        /// Create an interface condition representing interfaces between two conductors.
         /// </summary>
         /// <param name="parentRegion">Spatial region to which the interface is added.</param>
         /// <param name="physicsRegionRefSide1">Physics Region associated with side 1.</param>

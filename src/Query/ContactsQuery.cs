@@ -35,7 +35,7 @@ namespace Melmedex.Study.DataAccessObject.Query
         public static IEnumerable<DataReference> Execute(DataReference simulationContext, string analysisDataIdentifier)
         {
             Simulation simulation = null;
-            PhysicsDefinition SelectedPhysicsDefinition;
+            PhysicsDefinition selectedPhysicsDefinition;
             DataReference simRef = null;
             
             if (simulationContext != null)
@@ -53,16 +53,16 @@ namespace Melmedex.Study.DataAccessObject.Query
             // With an identifier, the physics definition is matched by ordinal, case-sensitive ID;
             // without one, the first found is taken.
             if (!string.IsNullOrEmpty(analysisDataIdentifier))
-                SelectedPhysicsDefinition = simulation.GetChildObjects<PhysicsDefinition>(GetObjectsFlags.Recurse | GetObjectsFlags.Search
+                selectedPhysicsDefinition = simulation.GetChildObjects<PhysicsDefinition>(GetObjectsFlags.Recurse | GetObjectsFlags.Search
                    | GetObjectsFlags.SharedObjects).Cast<PhysicsDefinition>().Where(physicsDefinition => string.CompareOrdinal((physicsDefinition).ID, analysisDataIdentifier) == 0).FirstOrDefault();
             else
-                SelectedPhysicsDefinition = simulation.GetChildObjects<PhysicsDefinition>(GetObjectsFlags.Recurse | GetObjectsFlags.Search
+                selectedPhysicsDefinition = simulation.GetChildObjects<PhysicsDefinition>(GetObjectsFlags.Recurse | GetObjectsFlags.Search
                     | GetObjectsFlags.SharedObjects).FirstOrDefault();
 
-            if (SelectedPhysicsDefinition == null || SelectedPhysicsDefinition.GetDataReference() == null)
+            if (selectedPhysicsDefinition == null || selectedPhysicsDefinition.GetDataReference() == null)
                 return null;
             
-            var contacts = GetAllContactsQuery.InvokeAndWait(SelectedPhysicsDefinition.GetDataReference());
+            var contacts = GetAllContactsQuery.InvokeAndWait(selectedPhysicsDefinition.GetDataReference());
 
             
             if (contacts == null)

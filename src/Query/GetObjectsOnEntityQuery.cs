@@ -17,17 +17,17 @@ namespace Melmedex.Study.DataAccessObject.Query
         public static IEnumerable<DataReference> Execute(DataReference physicsDefinitionDataReference,
             LocationSet SelectedLocationSet, string objectType, string searchOption = "Any")
         {
-            var nodesetRefs = GetObjectsOnQuery.InvokeAndWait(physicsDefinitionDataReference, SelectedLocationSet, GetUpdatedOpjectType(objectType), searchOption, evenIfOccluded: true);
-            if (nodesetRefs == null)
+            var objectRefs = GetObjectsOnQuery.InvokeAndWait(physicsDefinitionDataReference, SelectedLocationSet, GetUpdatedObjectType(objectType), searchOption, evenIfOccluded: true);
+            if (objectRefs == null)
                 return Enumerable.Empty<DataReference>();
-            return nodesetRefs;
+            return objectRefs;
         }
 
         /// <summary>
         /// Maps the display category names to the type names the query expects; any other string
         /// passes through unchanged, and the comparison is case-sensitive.
         /// </summary>
-        private static string GetUpdatedOpjectType(string objectType)
+        private static string GetUpdatedObjectType(string objectType)
         {
             if (objectType == "Structural Conditions")
                 return typeof(Boundary).Name;
