@@ -37,7 +37,7 @@ namespace Melmedex.Study.DataAccessObject.Creation
             var args = new GuiOperationArgs();
             args["TypeStringArgument"] = type;
             var menuManager = UIManager.Instance.ContextMenuManager;
-            var activeView = (UIManager.Instance.GetActiveWorkspace().GetView("WebUIView"));
+            var activeView = UIManager.Instance.GetActiveWorkspace().GetView("WebUIView");
             var workspace = UIManager.Instance.GetActiveWorkspace();
             workspace.SetActiveView(activeView);
             var contextMenu = ExtensibleDynamicCommandCategoryUtilities.FindContextMenuNameForCategory(ExtensibleDynamicCommandCategory.NonRequired);
@@ -63,7 +63,7 @@ namespace Melmedex.Study.DataAccessObject.Creation
             var args = new GuiOperationArgs();
             args["TypeStringArgument"] = type;
             var menuManager = UIManager.Instance.ContextMenuManager;
-            var activeView = (UIManager.Instance.GetActiveWorkspace().GetView("WebUIView"));
+            var activeView = UIManager.Instance.GetActiveWorkspace().GetView("WebUIView");
             var workspace = UIManager.Instance.GetActiveWorkspace();
             workspace.SetActiveView(activeView);
             var contextMenu = ExtensibleDynamicCommandCategoryUtilities.FindContextMenuNameForCategory(ExtensibleDynamicCommandCategory.NonRequired);

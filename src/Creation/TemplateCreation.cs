@@ -66,7 +66,7 @@ namespace Melmedex.Study.DataAccessObject.Creation
             if (obj != null)
             {
                 var menuManager = UIManager.Instance.ContextMenuManager;
-                var activeView = (UIManager.Instance.GetActiveWorkspace().GetView("WebUIView"));
+                var activeView = UIManager.Instance.GetActiveWorkspace().GetView("WebUIView");
                 var contextMenu = ExtensibleDynamicCommandCategoryUtilities.FindContextMenuNameForCategory(ExtensibleDynamicCommandCategory.Required);
                 var applicableGuiEntities = menuManager.GetApplicableGuiEntities(task, activeView, contextMenu, null);
                 var attachSource = applicableGuiEntities.FirstOrDefault(item => item.MetaData.Name.Equals("AddActiveCADAttachSourceOperation"));
@@ -104,7 +104,7 @@ namespace Melmedex.Study.DataAccessObject.Creation
             if (obj != null)
             {
                 var menuManager = UIManager.Instance.ContextMenuManager;
-                var activeView = (UIManager.Instance.GetActiveWorkspace().GetView("WebUIView"));
+                var activeView = UIManager.Instance.GetActiveWorkspace().GetView("WebUIView");
                 var contextMenu = ExtensibleDynamicCommandCategoryUtilities.FindContextMenuNameForCategory(ExtensibleDynamicCommandCategory.Required);
                 var applicableGuiEntities = menuManager.GetApplicableGuiEntities(task, activeView, contextMenu, null).ToList();
                 var geomFilesToImport = geomFiles.ToList();

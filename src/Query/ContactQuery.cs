@@ -55,7 +55,7 @@ namespace Melmedex.Study.DataAccessObject.Query
             // Both branches search the shared objects, as ContactsQuery does.
             if (!string.IsNullOrEmpty(analysisDataIdentifier))
                 selectedPhysicsDefinition = simulation.GetChildObjects<PhysicsDefinition>(GetObjectsFlags.Recurse | GetObjectsFlags.Search
-                   | GetObjectsFlags.SharedObjects).Cast<PhysicsDefinition>().Where(physicsDefinition => string.CompareOrdinal((physicsDefinition).ID, analysisDataIdentifier) == 0).FirstOrDefault();
+                   | GetObjectsFlags.SharedObjects).Where(physicsDefinition => string.CompareOrdinal(physicsDefinition.ID, analysisDataIdentifier) == 0).FirstOrDefault();
             else
                 selectedPhysicsDefinition = simulation.GetChildObjects<PhysicsDefinition>(GetObjectsFlags.Recurse | GetObjectsFlags.Search
                     | GetObjectsFlags.SharedObjects).FirstOrDefault();

@@ -54,7 +54,7 @@ namespace Melmedex.Study.DataAccessObject.Query
             // without one, the first found is taken.
             if (!string.IsNullOrEmpty(analysisDataIdentifier))
                 selectedPhysicsDefinition = simulation.GetChildObjects<PhysicsDefinition>(GetObjectsFlags.Recurse | GetObjectsFlags.Search
-                   | GetObjectsFlags.SharedObjects).Cast<PhysicsDefinition>().Where(physicsDefinition => string.CompareOrdinal((physicsDefinition).ID, analysisDataIdentifier) == 0).FirstOrDefault();
+                   | GetObjectsFlags.SharedObjects).Where(physicsDefinition => string.CompareOrdinal(physicsDefinition.ID, analysisDataIdentifier) == 0).FirstOrDefault();
             else
                 selectedPhysicsDefinition = simulation.GetChildObjects<PhysicsDefinition>(GetObjectsFlags.Recurse | GetObjectsFlags.Search
                     | GetObjectsFlags.SharedObjects).FirstOrDefault();
