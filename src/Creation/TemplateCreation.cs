@@ -27,19 +27,16 @@ namespace Melmedex.Study.DataAccessObject.Creation
             DataReference existingTask,
             IProgressMonitor progressMonitor)
         {
-            DataReference task = null;
             if (existingTask != null)
             {
-                task = CreateUpstreamTask.ExecuteAndReturn(existingTask, "Import",
+                return CreateUpstreamTask.ExecuteAndReturn(existingTask, "Import",
                     runInAsyncMode: false, progressMonitor: progressMonitor);
             }
             else
             {
-                task = CreateTask.ExecuteAndReturn("Import",
+                return CreateTask.ExecuteAndReturn("Import",
                     runInAsyncMode: false, progressMonitor: progressMonitor);
             }
-
-            return task;
         }
 
 
@@ -59,8 +56,7 @@ namespace Melmedex.Study.DataAccessObject.Creation
 
             if (tasksettings.Any())
             {
-                var t = tasksettings.First();
-                t.TryBind(out obj);
+                tasksettings.First().TryBind(out obj);
             }
 
             if (obj != null)
@@ -97,8 +93,7 @@ namespace Melmedex.Study.DataAccessObject.Creation
 
             if (tasksettings.Any())
             {
-                var t = tasksettings.First();
-                t.TryBind(out obj);
+                tasksettings.First().TryBind(out obj);
             }
 
             if (obj != null)

@@ -26,9 +26,7 @@ namespace Melmedex.Study.DataAccessObject.Query
 
             // SingleOrDefault throws if two contacts share the same identifier text, rather than
             // picking one.
-            var existing = contacts.Where(c => string.CompareOrdinal(c.DataIdentifier.ToString(), contactDataIdentifier) == 0).SingleOrDefault();
-
-            return existing;
+            return contacts.Where(c => string.CompareOrdinal(c.DataIdentifier.ToString(), contactDataIdentifier) == 0).SingleOrDefault();
         }
 
         /// <summary>
@@ -39,12 +37,7 @@ namespace Melmedex.Study.DataAccessObject.Query
         {
             Simulation simulation = null;
             PhysicsDefinition selectedPhysicsDefinition;
-            DataReference simRef = null;
-
-            if (simulationContext != null)
-                simRef = simulationContext;
-            if (simRef == null)
-                simRef = Helper.GetSimRefByFirstOrDef();
+            var simRef = simulationContext ?? Helper.GetSimRefByFirstOrDef();
 
             if (simRef == null)
                 return null;
@@ -70,9 +63,7 @@ namespace Melmedex.Study.DataAccessObject.Query
                 return null;
 
             // Throws on duplicate identifiers; returns null when none match.
-            var existing = contacts.Where(c => string.CompareOrdinal(c.DataIdentifier.ToString(), contactDataIdentifier) == 0).SingleOrDefault();
-
-            return existing;
+            return contacts.Where(c => string.CompareOrdinal(c.DataIdentifier.ToString(), contactDataIdentifier) == 0).SingleOrDefault();
         }
     }
 }

@@ -36,13 +36,8 @@ namespace Melmedex.Study.DataAccessObject.Query
         {
             Simulation simulation = null;
             PhysicsDefinition selectedPhysicsDefinition;
-            DataReference simRef = null;
-            
-            if (simulationContext != null)
-                simRef = simulationContext;
             // A null context falls back to a default simulation reference from the helper.
-            if (simRef == null)
-                simRef = Helper.GetSimRefByFirstOrDef();
+            var simRef = simulationContext ?? Helper.GetSimRefByFirstOrDef();
            
             if (simRef == null)
                 return null;
